@@ -1,0 +1,9 @@
+using System.Configuration;
+
+namespace ra.ce.fin.finLib
+{
+    public static class FinancialSetting
+    {
+        public static string sDefaultCurr = ConfigurationManager.AppSettings["DefaultCurrency"];
+    }
+}
