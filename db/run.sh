@@ -13,6 +13,7 @@ data=$(mktemp -d)
 as=""
 if [ "$(id -u)" = 0 ]; then chown postgres "$data"; as="runuser -u postgres --"; fi
 trap '$as "$bin/pg_ctl" -D "$data" -m immediate stop >/dev/null 2>&1; rm -rf "$data"' EXIT
+trap "exit 1" INT TERM HUP
 $as "$bin/initdb" -D "$data" -U postgres --auth=trust >/dev/null
 $as "$bin/pg_ctl" -D "$data" -o "-h 127.0.0.1 -p $port -k $data" -l "$data/log" -w start >/dev/null
 sql() { psql -h 127.0.0.1 -p "$port" -U postgres -q -v ON_ERROR_STOP=1 "$@"; }

@@ -332,6 +332,10 @@ namespace ra.ce.fin.cbUtilities
             if (!StdMsgBox.SaveConfirmation())
                 return;
 
+            bool blnOK = this.CheckTop_Mandatory(sender, e);
+            if (!blnOK)
+                return;
+
             //Check wherther if st year and mth is after a closing date for the GL module.
             DateTime dStmtClose = CommonUtil.GetLastDay(Convert.ToDateTime(TxtStatmentMnth.Text.ToString().Trim() + "/1/" + TxtStatementYear.Text.ToString().Trim()));
             if (SqlUtil.IsPeriodClose("GL", ConvertUtil.ConvertObjToDateTime(dStmtClose)))
@@ -339,10 +343,6 @@ namespace ra.ce.fin.cbUtilities
                 StdMsgBox.GeneralErr(SqlUtil.sErrMsg, "IsPeriodClose");
                 return;
             }
-
-            bool blnOK = this.CheckTop_Mandatory(sender, e);
-            if (!blnOK)
-                return;
 
             //Check wherther if record had been transfered.
             bool blnNotTransfered = Check_StatementDetail();
@@ -370,8 +370,8 @@ namespace ra.ce.fin.cbUtilities
         }//End save
 
         /// <summary>
-        /// Posts the journal to the general ledger through GLPosting, then sets the posted flag on
-        /// the matching bank-charges header.
+        /// Posts the journal to the general ledger through GLPosting and, once that succeeds, sets
+        /// the posted flag on the matching bank-charges header.
         /// </summary>
         private void PostButton_Click(object sender, System.EventArgs e)
         {
@@ -391,6 +391,7 @@ namespace ra.ce.fin.cbUtilities
                 {
                     StdMsgBox.GeneralErr("There is and error found during posting of \n\n" + source + " - " + docNo + "\n\nError Message : " + glPost.errMsg,
                                 "PostDoc");
+                    return;
                 }
 
                 string sqlUPST = "UPDATE CBBankChargesHdr "
@@ -457,7 +458,7 @@ namespace ra.ce.fin.cbUtilities
                 {
                     drSelect["SELECT"] = true;
                     DBDataset.Tables[Table_CashBook].ImportRow(drSelect);
-                    drSelect.Delete();
+                    DBDataset.Tables[Table_JournalList].Rows.Remove(drSelect);
                 }
             }
         }

@@ -21,7 +21,7 @@ namespace ra.ce.common.ceSqlMethod
                 sErrMsg = "Source " + source + " not found!";
                 return false;
             }
-            docNo = (Convert.ToInt32(row["last_no"]) + 1).ToString();
+            docNo = (LastNo(row) + 1).ToString();
             return true;
         }
 
@@ -56,7 +56,7 @@ namespace ra.ce.common.ceSqlMethod
                 return true;
             }
 
-            row["last_no"] = Convert.ToInt32(row["last_no"]) + 1;
+            row["last_no"] = LastNo(row) + 1;
             newDocNo = row["last_no"].ToString();
             mainRecExist = newDocNo == docNo.Trim();
             return true;
@@ -85,6 +85,12 @@ namespace ra.ce.common.ceSqlMethod
         {
             DataRow row = SourceRow(Profile.pBranch, source);
             return row != null && row["need_approved"] is bool && (bool)row["need_approved"];
+        }
+
+        //The number last written to the database, so that a declined or failed save takes none
+        private static int LastNo(DataRow row)
+        {
+            return Convert.ToInt32(row["last_no", row.HasVersion(DataRowVersion.Original) ? DataRowVersion.Original : DataRowVersion.Current]);
         }
 
         private static DataRow SourceRow(string branch, string source)
