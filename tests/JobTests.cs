@@ -71,9 +71,7 @@ namespace BankCharges.Tests
             Screen.Run(s =>
             {
                 s.Open();
-                s.Set("TxtBankFilter", "B1");
-                s.Set("TxtAcctNoFilter", s.Acct);
-                s.Click("FilterButton");
+                s.Filter(s.Acct);
                 Assert.Equal(new[] { "PV0001", "PV0002", "PV0003" }, s.DocNos("gridListing"));
                 Assert.All(s.Rows("gridListing"), r => Assert.Equal(true, r["SELECT"]));
                 Assert.Equal("Total : 4.00", s.Footer("gridListing"));
@@ -86,9 +84,7 @@ namespace BankCharges.Tests
             Screen.Run(s =>
             {
                 s.Open();
-                s.Set("TxtBankFilter", "B1");
-                s.Set("TxtAcctNoFilter", s.Acct);
-                s.Click("FilterButton");
+                s.Filter(s.Acct);
                 s.Tick("gridListing", 1);
                 s.Click("SelectButton");
                 Assert.Equal(new[] { "PV0001", "PV0003" }, s.DocNos("gridChargesList"));

@@ -127,12 +127,17 @@ namespace BankCharges.Tests
             return marks.GetError(this.Find<Control>(name));
         }
 
-        // Filter on bank B1 and the account, then Select every listed payment
-        public void SelectAll(string acct)
+        // Filter on bank B1 and the account (then Select every listed payment)
+        public void Filter(string acct)
         {
             this.Set("TxtBankFilter", "B1");
             this.Set("TxtAcctNoFilter", acct);
             this.Click("FilterButton");
+        }
+
+        public void SelectAll(string acct)
+        {
+            this.Filter(acct);
             this.Click("SelectButton");
         }
 
