@@ -420,7 +420,7 @@ namespace ra.ce.fin.cbUtilities
         /// </summary>
         private void SelectButton_Click(object sender, System.EventArgs e)          // Select record for posting
         {
-            DataRow[] dSelect = DBDataset.Tables[Table_CashBook].Select("SELECT= 'true'");
+            DataRow[] dSelect = DBDataset.Tables.Contains(Table_CashBook) ? DBDataset.Tables[Table_CashBook].Select("SELECT= 'true'") : new DataRow[0];
             if (dSelect.Length == 0)
             {
                 MessageBox.Show("Please select at least 1 record!", "Selection", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -447,7 +447,7 @@ namespace ra.ce.fin.cbUtilities
         /// </summary>
         private void RemoveButton_Click(object sender, System.EventArgs e)
         {
-            DataRow[] dSelect = DBDataset.Tables[Table_JournalList].Select("SELECT= 'true'");
+            DataRow[] dSelect = DBDataset.Tables.Contains(Table_JournalList) ? DBDataset.Tables[Table_JournalList].Select("SELECT= 'true'") : new DataRow[0];
             if (dSelect.Length == 0)
             {
                 MessageBox.Show("Please select at least 1 record!", "Selection", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -783,6 +783,12 @@ namespace ra.ce.fin.cbUtilities
 
             this.gridChargesList.DataSource = DBDataset.Tables[Table_JournalList];
 
+            //Create the listing empty, so that lines removed from the saved journal are listed
+            DataTable dt = DBDataset.Tables[Table_JournalList].Clone();
+            dt.TableName = Table_CashBook;
+            DBDataset.Tables.Add(dt);
+            this.gridListing.DataSource = dt;
+
             return successRun = true;
         }
 
@@ -989,6 +995,9 @@ namespace ra.ce.fin.cbUtilities
                 bret = SaveCBBankChargesItm();
                 if (!bret) return successRun;
 
+                //Keep the removed lines, which the update drops, to free their payments after the commit
+                DataTable dtRemoved = DBDataset.Tables["CBBankChargesItm"].GetChanges(DataRowState.Deleted) ?? new DataTable();
+
                 //Update all the updated tables
                 successRun = UpdateAllTb();
 
@@ -1010,6 +1019,18 @@ namespace ra.ce.fin.cbUtilities
                         + " AND source = '" + SqlText(source) + "' ";
                         // update cash book table
                         bret = sqlFinance.ExecuteNonQuery(sql);
+                        if (!bret)
+                        {
+                            StdMsgBox.OpenTableErr(sqlFinance.GetErrorMsg, "Update CBBoth");
+                            return successRun;
+                        }
+                    }
+
+                    foreach (DataRow dataRow in dtRemoved.Rows)
+                    {
+                        bret = sqlFinance.ExecuteNonQuery("UPDATE CBBoth SET bank_chrg_transfered = '0'"
+                            + " where branch = @p0 AND doc_no = @p1 AND source = @p2", Profile.pBranch
+                            , dataRow["doc_no", DataRowVersion.Original].ToString().Trim(), dataRow["source", DataRowVersion.Original].ToString().Trim());
                         if (!bret)
                         {
                             StdMsgBox.OpenTableErr(sqlFinance.GetErrorMsg, "Update CBBoth");
@@ -1355,6 +1376,14 @@ namespace ra.ce.fin.cbUtilities
                     {
                         DBDataset.Tables["CBBankChargesItm"].Rows.Add(dRow1);
                     }
+                }
+
+                //Delete the lines whose payments were removed from the journal
+                foreach (DataRow dRow2 in DBDataset.Tables["CBBankChargesItm"].Select())
+                {
+                    if (DBDataset.Tables[Table_JournalList].Select("source ='" + SqlText(dRow2["source"].ToString().Trim()) + "'"
+                                                + " and doc_no ='" + SqlText(dRow2["doc_no"].ToString().Trim()) + "'").Length == 0)
+                        dRow2.Delete();
                 }
 
                 successRun = true;

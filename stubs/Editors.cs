@@ -71,14 +71,23 @@ namespace DevExpress.XtraEditors
 
         private static bool IsBlank(object value) { return value == null || value is DBNull || value.ToString() == ""; }
 
+        // Each drop-down is disposed when the next one opens, and the last with the edit: Mono throws
+        // when it finalizes one after the display has closed.
         protected void ShowPopup(Control content)
         {
+            if (this.popup != null) this.popup.Dispose();
             this.popup = new ToolStripDropDown();
             this.popup.Items.Add(new ToolStripControlHost(content));
             this.popup.Show(this, new Point(0, this.Height));
         }
 
         protected void ClosePopup() { this.popup.Close(); }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && this.popup != null) this.popup.Dispose();
+            base.Dispose(disposing);
+        }
 
         protected override void OnCreateControl()
         {

@@ -120,6 +120,31 @@ namespace BankCharges.Tests
         }
 
         [Fact]
+        public void RemoveFromASavedJournal_ThenSave_DropsItsLineAndFreesThePayment()
+        {
+            Screen.Run(s =>
+            {
+                s.Open();
+                s.SelectAll(s.Acct);
+                s.AnswerNo.Add("Post");
+                s.Click("SaveButton");
+                s.Form.Dispose();
+
+                s.Open(DateTime.Now.Year.ToString(), DateTime.Now.Month.ToString(), "JV", "42");
+                s.Tick("gridChargesList", 0);
+                s.Click("RemoveButton");
+                Assert.Equal(new[] { "PV0001" }, s.DocNos("gridListing"));
+                Assert.Equal(true, s.Rows("gridListing")[0]["SELECT"]);
+                s.Click("SaveButton");
+                Assert.Equal("PV0002 PV0003", s.Scalar("SELECT string_agg(doc_no, ' ' ORDER BY doc_no) FROM CBBankChargesItm WHERE branch = @b"));
+                Assert.Equal("2.50 2.50 -2.50 2.50", s.Scalar("SELECT (SELECT amount FROM GLHdr WHERE branch = @b)||' '||string_agg(amount::text, ' ' ORDER BY line_no)"
+                                                        + "||' '||(SELECT total_bank_chrg FROM CBBankChargesHdr WHERE branch = @b) FROM GLItm WHERE branch = @b"));
+                s.Filter(s.Acct);
+                Assert.Equal(new[] { "PV0001" }, s.DocNos("gridListing"));
+            });
+        }
+
+        [Fact]
         public void JournalBankAndAccount_FillTheAccountsAndChargesAccount_NoControlAccountCloses()
         {
             Screen.Run(s =>

@@ -25,6 +25,18 @@ namespace BankCharges.Tests
         }
 
         [Fact]
+        public void SelectAndRemove_WithNothingListed_AskForARecord()
+        {
+            Screen.Run(s =>
+            {
+                s.Open();
+                s.Click("SelectButton");
+                s.Click("RemoveButton");
+                Assert.Equal(new[] { "Selection: Please select at least 1 record!", "Selection: Please select at least 1 record!" }, s.Boxes);
+            });
+        }
+
+        [Fact]
         public void ANumberThatIsNotTheNext_IsOfferedTheNextRunningNumber()
         {
             Screen.Run(s =>
