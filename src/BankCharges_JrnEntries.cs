@@ -1378,10 +1378,15 @@ namespace ra.ce.fin.cbUtilities
                     }
                 }
 
-                //Delete the lines whose payments were removed from the journal
+                //Delete the lines whose payments were removed from the journal, when the statement's
+                //header, as read before this save, names this journal
+                DataRow dHdr = DBDataset.Tables["CBBankChargesHdr"].Rows[0];
+                bool bThisJrn = dHdr.HasVersion(DataRowVersion.Original)
+                    && dHdr["jrn_source", DataRowVersion.Original].ToString().Trim() == this.TxtSource.Text.Trim()
+                    && dHdr["jrn_docno", DataRowVersion.Original].ToString().Trim() == this.TxtDocNo.Text.Trim();
                 foreach (DataRow dRow2 in DBDataset.Tables["CBBankChargesItm"].Select())
                 {
-                    if (DBDataset.Tables[Table_JournalList].Select("source ='" + SqlText(dRow2["source"].ToString().Trim()) + "'"
+                    if (bThisJrn && DBDataset.Tables[Table_JournalList].Select("source ='" + SqlText(dRow2["source"].ToString().Trim()) + "'"
                                                 + " and doc_no ='" + SqlText(dRow2["doc_no"].ToString().Trim()) + "'").Length == 0)
                         dRow2.Delete();
                 }

@@ -25,6 +25,29 @@ namespace BankCharges.Tests
         }
 
         [Fact]
+        public void ASecondNewJournalForTheStatement_KeepsTheFirstJournalsLinesAndFlags()
+        {
+            Screen.Run(s =>
+            {
+                s.Open();
+                s.Filter(s.Acct);
+                s.Tick("gridListing", 1);
+                s.Click("SelectButton");
+                s.AnswerNo.Add("Post");
+                s.Click("SaveButton");
+                s.Form.Dispose();
+
+                s.Open();
+                s.SelectAll(s.Acct);
+                Assert.Equal(new[] { "PV0002" }, s.DocNos("gridChargesList"));
+                s.Click("SaveButton");
+                Assert.Equal("42 43", s.Scalar("SELECT string_agg(doc_no, ' ' ORDER BY doc_no) FROM GLHdr WHERE branch = @b"));
+                Assert.Equal("PV0001 PV0002 PV0003", s.Scalar("SELECT string_agg(doc_no, ' ' ORDER BY doc_no) FROM CBBankChargesItm WHERE branch = @b"));
+                Assert.Equal("PV0001 PV0002 PV0003 PV0008", s.Scalar("SELECT string_agg(doc_no, ' ' ORDER BY doc_no) FROM CBBoth WHERE branch = @b AND bank_chrg_transfered"));
+            });
+        }
+
+        [Fact]
         public void SelectAndRemove_WithNothingListed_AskForARecord()
         {
             Screen.Run(s =>
