@@ -8,7 +8,7 @@ namespace BankCharges.Tests
     public class RuleTests
     {
         [Fact]
-        public void RemovedRows_AreLeftOutOfTheSavedJournal()
+        public void RemovedRows_AreLeftOutOfTheSavedJournal_AndASecondJournalKeepsItsLines()
         {
             Screen.Run(s =>
             {
@@ -21,22 +21,9 @@ namespace BankCharges.Tests
                 Assert.Equal("3.50", s.Scalar("SELECT amount::text FROM GLHdr WHERE branch = @b"));
                 Assert.Equal("PV0001 PV0003", s.Scalar("SELECT string_agg(doc_no, ' ' ORDER BY doc_no) FROM CBBankChargesItm WHERE branch = @b"));
                 Assert.Equal("PV0001 PV0003 PV0008", s.Scalar("SELECT string_agg(doc_no, ' ' ORDER BY doc_no) FROM CBBoth WHERE branch = @b AND bank_chrg_transfered"));
-            });
-        }
-
-        [Fact]
-        public void ASecondNewJournalForTheStatement_KeepsTheFirstJournalsLinesAndFlags()
-        {
-            Screen.Run(s =>
-            {
-                s.Open();
-                s.Filter(s.Acct);
-                s.Tick("gridListing", 1);
-                s.Click("SelectButton");
-                s.AnswerNo.Add("Post");
-                s.Click("SaveButton");
                 s.Form.Dispose();
 
+                // A second new journal for the statement keeps the first journal's lines and flags
                 s.Open();
                 s.SelectAll(s.Acct);
                 Assert.Equal(new[] { "PV0002" }, s.DocNos("gridChargesList"));
