@@ -337,7 +337,13 @@ namespace ra.ce.fin.cbUtilities
                 return;
 
             //Check wherther if st year and mth is after a closing date for the GL module.
-            DateTime dStmtClose = CommonUtil.GetLastDay(Convert.ToDateTime(TxtStatmentMnth.Text.ToString().Trim() + "/1/" + TxtStatementYear.Text.ToString().Trim()));
+            DateTime dStmtStart;
+            if (!DateTime.TryParse(TxtStatmentMnth.Text.ToString().Trim() + "/1/" + TxtStatementYear.Text.ToString().Trim(), out dStmtStart))
+            {
+                MessageBox.Show("Please select a valid statement year and month!", "Save", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                return;
+            }
+            DateTime dStmtClose = CommonUtil.GetLastDay(dStmtStart);
             if (SqlUtil.IsPeriodClose("GL", ConvertUtil.ConvertObjToDateTime(dStmtClose)))
             {
                 StdMsgBox.GeneralErr(SqlUtil.sErrMsg, "IsPeriodClose");
@@ -802,7 +808,7 @@ namespace ra.ce.fin.cbUtilities
             string[] sCode;
             string sString = this.TxtBankFilter.Text.ToString().Trim();
             sCode = sString.Split('-');
-            if (sCode.Length < 0)
+            if (sCode[0].Trim() == "")
             {
                 MessageBox.Show("Please select bank code!", "Filter", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return successRun;
@@ -814,7 +820,7 @@ namespace ra.ce.fin.cbUtilities
             //Get account no. to use in sql statement
             string sString2 = this.TxtAcctNoFilter.Text.ToString().Trim();
             sCode = sString2.Split('-');
-            if (sCode.Length < 0)
+            if (sCode[0].Trim() == "")
             {
                 MessageBox.Show("Please select account no!", "Filter", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return successRun;
@@ -1466,6 +1472,8 @@ namespace ra.ce.fin.cbUtilities
                 bret = sqlFinance.UpdateTable(MasterTBName.Source, ref MasterAdapter.adSource, ref MasterAdapter.ds);
                 if (!bret)
                 {
+                    sqlFinance.RollbackTrans();
+
                     StdMsgBox.UpdateError("Source", sqlFinance.GetErrorMsg);
                     return successRun;
                 }

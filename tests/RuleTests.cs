@@ -69,7 +69,7 @@ namespace BankCharges.Tests
         }
 
         [Fact]
-        public void Save_IsRefusedForAClosedPeriod_AndForATransferredStatement()
+        public void Save_IsRefusedForAClosedPeriod_AndForATransferredStatement_AndRolledBackWhenTheSourceFails()
         {
             Screen.Run(s =>
             {
@@ -85,6 +85,13 @@ namespace BankCharges.Tests
                 Assert.Equal("Check_StatementDetail: Statement been transfer! Cancel for update!", s.Boxes[3]);
                 Assert.Equal(0L, s.Scalar("SELECT count(*) FROM GLHdr WHERE branch = @b"));
                 Assert.Equal(0L, s.Scalar("SELECT count(*) FROM CBBoth WHERE branch = @b AND bank_chrg_transfered AND doc_no <> 'PV0008'"));
+
+                // The source is deleted elsewhere after the form opened, so its running number cannot be written.
+                s.Exec("DELETE FROM BankStmt WHERE branch = @b; DELETE FROM Source WHERE branch = @b AND code = 'JV'");
+                s.Click("SaveButton");
+                Assert.StartsWith("Source: Fail to update Source!", s.Boxes[5]);
+                Assert.Equal(0L, s.Scalar("SELECT count(*) FROM pg_stat_activity WHERE datname = current_database() AND state LIKE 'idle in transaction%'"));
+                Assert.Equal(0L, s.Scalar("SELECT count(*) FROM GLHdr WHERE branch = @b"));
             });
         }
 
