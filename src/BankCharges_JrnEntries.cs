@@ -594,11 +594,11 @@ namespace ra.ce.fin.cbUtilities
                 mInput.EditValue = string.Empty;
             }
 
-            ConditionValidationRule NotEmail = new ConditionValidationRule();
-            NotEmail.ConditionOperator = ConditionOperator.IsNotBlank;
-            NotEmail.ErrorText = "Entry Mandatory...Please Check !";
+            ConditionValidationRule NotBlankRule = new ConditionValidationRule();
+            NotBlankRule.ConditionOperator = ConditionOperator.IsNotBlank;
+            NotBlankRule.ErrorText = "Entry Mandatory...Please Check !";
 
-            dxValidationProvider1.SetValidationRule(mInput, NotEmail);
+            dxValidationProvider1.SetValidationRule(mInput, NotBlankRule);
             successRun = dxValidationProvider1.Validate();
 
             return successRun;
